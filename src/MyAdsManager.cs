@@ -45,7 +45,7 @@ public class MyAdsManager : MonoBehaviour
 	
 	void Start ()
 	{
-		TotalCoins = "TotalCashA";
+		TotalCoins = PlayerPrefManager.totalCoinsHave;
 	}
 	#region GooglePlayManager partCode
 	#endregion
@@ -72,6 +72,12 @@ public class MyAdsManager : MonoBehaviour
 			Invoke("Check_DiscountPopUp",1f);
 
 		}
+	}
+
+	void Check_DiscountPopUp()
+	{
+		if (!string.IsNullOrEmpty(TextMsg_Discount))
+			ShowToastMsg(TextMsg_Discount);
 	}
 
 	public void Set_DiscountText(Text _text)

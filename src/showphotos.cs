@@ -12,13 +12,13 @@ public class showphotos : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Reads Photosarray[0] but builds the sprite from Textures[1], then clears all captures.
+	/// Shows the first shot taken (capture fills slots 1 and 2) as a sprite, then clears all captures.
 	/// </summary>
 	public  void ShowImage()                   
 	{
 		Textures[0] = new Texture2D(Screen.width,Screen.height);
-		Textures[0].LoadImage(capture.Photosarray[0]);
-		Spr1 = Sprite.Create(Textures[1],new Rect(0,0,Screen.width/2,Screen.height/2),new Vector2(0,0));
+		Textures[0].LoadImage(capture.Photosarray[1]);
+		Spr1 = Sprite.Create(Textures[0],new Rect(0,0,Screen.width/2,Screen.height/2),new Vector2(0,0));
 		Image[0].overrideSprite = Spr1;
 		capture.Mee.Resetcapture();
 	}	

@@ -1,0 +1,140 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// What Unity does for the game here: makes the kept managers, loads scenes, and turns a player's
+/// commands into frames, touches, button presses and collisions.
+/// </summary>
+public static class Game
+{
+	public static void Start(string scene)
+	{
+		Host.Reset();
+		Scenes.Register();
+		Host.Build(Scenes.Managers);
+		Host.Load(scene);
+		Settle();
+	}
+
+	public static void Run(string line)
+	{
+		string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0)
+			return;
+		switch (w[0] + "/" + w.Length)
+		{
+			case "press/3":
+			case "press/4":
+				Press(w[1], w[2], w.Length > 3 ? Arg(w[3]) : null);
+				break;
+			case "enter/3":
+			case "enter/4":
+				Host.Enter(Found(w[1]), Other(w));
+				break;
+			case "leave/3":
+			case "leave/4":
+				Host.Leave(Found(w[1]), Other(w));
+				break;
+			case "tap/3":
+				Touch(float.Parse(w[1]), float.Parse(w[1]), float.Parse(w[2]));
+				break;
+			case "drag/4":
+				Touch(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3]));
+				break;
+			case "wait/2":
+				Host.Wait(float.Parse(w[1]));
+				break;
+			case "show/1":
+				Show();
+				break;
+			case "prefs/1":
+				foreach (var pref in Host.Prefs.OrderBy(p => p.Key))
+					Console.WriteLine(pref.Key + " = " + pref.Value);
+				break;
+			default:
+				Console.WriteLine("Commands: press OBJECT METHOD [ARG], enter OBJECT OTHER [TAG], leave OBJECT OTHER [TAG], tap X Y, drag X1 X2 Y, wait SECONDS, show, prefs");
+				return;
+		}
+		Settle();
+	}
+
+	static void Settle()
+	{
+		string scene;
+		do
+		{
+			scene = Application.loadedLevelName;
+			Host.Frame();
+		}
+		while (Loaded(scene));
+	}
+
+	static bool Loaded(string before)
+	{
+		if (before == Application.loadedLevelName)
+			return false;
+		Console.WriteLine("Scene: " + Application.loadedLevelName);
+		return true;
+	}
+
+	static object Arg(string word)
+	{
+		return int.TryParse(word, out int number) ? (object)number : word;
+	}
+
+	static GameObject Found(string name)
+	{
+		GameObject go = GameObject.Find(name);
+		if (go == null)
+			throw new ArgumentException("No active object " + name);
+		return go;
+	}
+
+	static GameObject Other(string[] w)
+	{
+		GameObject other = GameObject.Find(w[2]);
+		if (other == null)
+		{
+			other = new GameObject(w[2]);
+			other.tag = w.Length > 3 ? w[3] : "Untagged";
+		}
+		return other;
+	}
+
+	static void Press(string name, string method, object arg)
+	{
+		Found(name).SendMessage(method, arg);
+	}
+
+	static void Touch(float fromX, float toX, float y)
+	{
+		Host.Touch(new Vector3(fromX, y), true);
+		Host.Frame();
+		for (int i = 1; i <= 10; i++)
+		{
+			Host.Touch(new Vector3(fromX + (toX - fromX) * i / 10, y), true);
+			Host.Frame();
+		}
+		Host.Touch(new Vector3(toX, y), false);
+	}
+
+	static void Show()
+	{
+		foreach (GameObject go in Host.ActiveObjects().Where(o => o.transform.parent == null))
+			Show(go.transform, "");
+	}
+
+	static void Show(Transform t, string indent)
+	{
+		var text = t.GetComponent<UnityEngine.UI.Text>();
+		var mesh = t.GetComponent<TextMesh>();
+		string shown = text != null ? text.text : mesh != null ? mesh.text : null;
+		Console.WriteLine(indent + t.name + (string.IsNullOrEmpty(shown) ? "" : ": " + shown));
+		foreach (Transform child in t)
+		{
+			if (child.gameObject.activeSelf)
+				Show(child, indent + "  ");
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// The saved-game flags.
+/// </summary>
+[System.Serializable]
+public class GameData
+{
+	public bool isRated, NoadsPurchased;
+}

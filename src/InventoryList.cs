@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// The editor's inventory list.
+public class InventoryList : MonoBehaviour
+{
+}

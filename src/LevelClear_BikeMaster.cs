@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// The level-clear screen; its object stays active and Open shows its panel.
+public class LevelClear_BikeMaster : MonoBehaviour
+{
+	public static LevelClear_BikeMaster _instance;
+	public GameObject _obj;
+
+	void Awake()
+	{
+		_instance = this;
+	}
+
+	public void Open()
+	{
+		_obj.SetActive(true);
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// The level editor's view.
+public class MainView : MonoBehaviour
+{
+	public static MainView mee;
+	public static bool nowinTestMode;
+	public GameObject NewlevelCompletesetup;
+
+	void Awake()
+	{
+		mee = this;
+	}
+
+	public void gotoEditScene()
+	{
+		nowinTestMode = false;
+		NewlevelCompletesetup.SetActive(false);
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// On the rider's bike: crash and control flags for the level.
+public class Motorcycle_Controller : MonoBehaviour
+{
+	public static bool crash, isControllable;
+
+	void Start()
+	{
+		crash = false;
+		isControllable = true;
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The levels after which a popup is offered.
+/// </summary>
+[System.Serializable]
+public class PopUpLevels
+{
+	public List<int> levelNumbers = new List<int>();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// The share dialog.
+public class Share_BM : MonoBehaviour
+{
+}

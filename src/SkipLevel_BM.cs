@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// The skip-level offer.
+public class SkipLevel_BM : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// The camera's follow script.
+public class SmoothFollowCs : MonoBehaviour
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// State shared between scenes.
+public static class StaticVariables
+{
+	public static InGameState eGameState;
+	public static string _SceneToLoad;
+	public static bool sv_bisShownShare, sv_bisShownRate;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// The tutorial's images.
+public class TutSprite : MonoBehaviour
+{
+	public Sprite[] tutImages;
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// The loading screen: it loads the pending scene.
+public class loading : MonoBehaviour
+{
+	public static string levelname
+	{
+		get { return StaticVariables._SceneToLoad; }
+		set { StaticVariables._SceneToLoad = value; }
+	}
+
+	public static void LoadTheLevel(string name)
+	{
+		levelname = name;
+		SceneManager.LoadScene("LoadingScene");
+	}
+
+	void Start()
+	{
+		SceneManager.LoadScene(levelname);
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// The one-time share offer.
+public class oneTimeShare : MonoBehaviour
+{
+}

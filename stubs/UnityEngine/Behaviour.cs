@@ -1,0 +1,24 @@
+// Stand-in for Unity's engine (not rebuilt): a component that can be switched on and off.
+namespace UnityEngine
+{
+	public class Behaviour : Component
+	{
+		bool isEnabled = true;
+
+		public bool enabled
+		{
+			get { return isEnabled; }
+			set
+			{
+				if (isEnabled == value)
+					return;
+				isEnabled = value;
+				EnabledChanged();
+			}
+		}
+
+		internal virtual void EnabledChanged()
+		{
+		}
+	}
+}

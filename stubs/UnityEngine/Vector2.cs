@@ -1,0 +1,19 @@
+// Stand-in for Unity's engine (not rebuilt): a point on the screen or the plane.
+namespace UnityEngine
+{
+	public struct Vector2
+	{
+		public float x, y;
+
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+
+		public static Vector2 zero
+		{
+			get { return new Vector2(0, 0); }
+		}
+	}
+}
