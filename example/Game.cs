@@ -8,12 +8,15 @@ using UnityEngine;
 /// </summary>
 public static class Game
 {
-	public static void Start(string scene)
+	static string scene;
+
+	public static void Start(string first)
 	{
+		scene = null;
 		Host.Reset();
 		Scenes.Register();
 		Host.Build(Scenes.Managers);
-		Host.Load(scene);
+		Host.Load(first);
 		Settle();
 	}
 
@@ -43,7 +46,8 @@ public static class Game
 				Touch(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3]));
 				break;
 			case "wait/2":
-				Host.Wait(float.Parse(w[1]));
+				for (float t = float.Parse(w[1]); t > Host.Step / 2; t -= Host.Step)
+					Frame();
 				break;
 			case "show/1":
 				Show();
@@ -61,20 +65,18 @@ public static class Game
 
 	static void Settle()
 	{
-		string scene;
-		do
+		while (Frame())
 		{
-			scene = Application.loadedLevelName;
-			Host.Frame();
 		}
-		while (Loaded(scene));
 	}
 
-	static bool Loaded(string before)
+	static bool Frame()
 	{
-		if (before == Application.loadedLevelName)
+		Host.Frame();
+		if (scene == Application.loadedLevelName)
 			return false;
-		Console.WriteLine("Scene: " + Application.loadedLevelName);
+		scene = Application.loadedLevelName;
+		Console.WriteLine("Scene: " + scene);
 		return true;
 	}
 
@@ -110,11 +112,11 @@ public static class Game
 	static void Touch(float fromX, float toX, float y)
 	{
 		Host.Touch(new Vector3(fromX, y), true);
-		Host.Frame();
+		Frame();
 		for (int i = 1; i <= 10; i++)
 		{
 			Host.Touch(new Vector3(fromX + (toX - fromX) * i / 10, y), true);
-			Host.Frame();
+			Frame();
 		}
 		Host.Touch(new Vector3(toX, y), false);
 	}

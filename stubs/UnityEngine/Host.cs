@@ -107,12 +107,6 @@ namespace UnityEngine
 				Load(pendingScene);
 		}
 
-		public static void Wait(float seconds)
-		{
-			for (float t = 0; t < seconds - Step / 2; t += Step)
-				Frame();
-		}
-
 		public static void Touch(Vector3 position, bool held)
 		{
 			Input.mousePosition = position;
