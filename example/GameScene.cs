@@ -72,7 +72,7 @@ public static class GameScene
 		return fail;
 	}
 
-	static void Store()
+	public static void Store()
 	{
 		StoreButtonHandler buttons = Add<StoreButtonHandler>("StoreButtonHandler");
 		buttons.unlockLevelsBtn = Obj("UnlockLevelsBtn", buttons.gameObject);

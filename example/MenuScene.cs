@@ -36,9 +36,7 @@ public static class MenuScene
 
 	static StorePage_BM Store()
 	{
-		StoreButtonHandler buttons = Add<StoreButtonHandler>("StoreButtonHandler");
-		buttons.unlockLevelsBtn = Obj("UnlockLevelsBtn", buttons.gameObject);
-		buttons.unlockBikesBtn = Obj("UnlockBikesBtn", buttons.gameObject);
+		GameScene.Store();
 		Add<SelectWorld_BM>("SelectWorld_BM");
 		return Add<StorePage_BM>("StorePage", null, false);
 	}
