@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// Holds the player's bike.
+/// </summary>
 public class BikeUpgrade : MonoBehaviour
 {
 	public static BikeUpgrade Instance;

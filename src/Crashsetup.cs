@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// The user-level scene's completion setup.
+/// </summary>
 public class Crashsetup : MonoBehaviour
 {
 	public static Crashsetup mee;

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// The saved-game flags.
 /// </summary>

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Holds the game's saved-game flags.
 /// </summary>

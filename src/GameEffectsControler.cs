@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// Holds the end-of-level effect prefabs.
+/// </summary>
 public class GameEffectsControler : MonoBehaviour
 {
 	public static GameEffectsControler instance;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// Hands rewarded-video results to the results or fail screen.
+/// </summary>
 public class InGameInAppCalls : MonoBehaviour
 {
 	public static InGameInAppCalls instance;

@@ -1,6 +1,6 @@
-using UnityEngine;
-
+/// <summary>
 /// Where the current level stands.
+/// </summary>
 public enum InGameState
 {
 	None,

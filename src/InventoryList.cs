@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// The editor's inventory list.
+/// </summary>
 public class InventoryList : MonoBehaviour
 {
 }

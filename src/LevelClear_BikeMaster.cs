@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// The level-clear screen; its object stays active and Open shows its panel.
+/// </summary>
 public class LevelClear_BikeMaster : MonoBehaviour
 {
 	public static LevelClear_BikeMaster _instance;

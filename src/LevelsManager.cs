@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// Instantiates the selected level's prefab under itself.
+/// </summary>
 public class LevelsManager : MonoBehaviour
 {
 	public GameObject[] levels;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// The level editor's view.
+/// </summary>
 public class MainView : MonoBehaviour
 {
 	public static MainView mee;

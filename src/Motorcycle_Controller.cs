@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// On the rider's bike: crash and control flags for the level.
+/// </summary>
 public class Motorcycle_Controller : MonoBehaviour
 {
 	public static bool crash, isControllable;

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// What the maker's server would send: the levels that prompt to rate or share.
 /// </summary>

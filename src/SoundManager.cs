@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// Plays and stops the game's clips on its AudioSources.
+/// </summary>
 public class SoundManager : MonoBehaviour
 {
 	public static SoundManager obj;

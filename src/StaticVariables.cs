@@ -1,6 +1,6 @@
-using UnityEngine;
-
+/// <summary>
 /// State shared between scenes.
+/// </summary>
 public static class StaticVariables
 {
 	public static InGameState eGameState;

@@ -1,7 +1,9 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
+/// <summary>
 /// The loading screen: it loads the pending scene.
+/// </summary>
 public class loading : MonoBehaviour
 {
 	public static string levelname

@@ -1,6 +1,8 @@
 using UnityEngine;
 
+/// <summary>
 /// The one-time share offer.
+/// </summary>
 public class oneTimeShare : MonoBehaviour
 {
 }

@@ -2,7 +2,9 @@
 using System;
 using UnityEngine;
 
+/// <summary>
 /// Int arrays kept in PlayerPrefs.
+/// </summary>
 public static class PlayerPrefsX
 {
 	public static bool SetIntArray(string key, int[] intArray)

@@ -1,14 +1,18 @@
 // Stand-in: the native plugin for ads, billing, share, rating and toasts (not rebuilt); it prints what would show.
 using UnityEngine;
 
+/// <summary>
 /// The native plugin: videos play to their end, billing answers unpaid unless a test sets purchasesPay.
+/// </summary>
 public class PluginManager : MonoBehaviour
 {
 	public enum InAppPriceType { Normal }
 
 	public static PluginManager Instance;
 
+	/// <summary>
 	/// Set only by a test's own call: the store then pays.
+	/// </summary>
 	public bool purchasesPay;
 
 	void Awake()

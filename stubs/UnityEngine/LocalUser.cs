@@ -3,7 +3,9 @@ using System;
 
 namespace UnityEngine
 {
+	/// <summary>
 	/// Signing in always succeeds.
+	/// </summary>
 	public class LocalUser
 	{
 		public bool authenticated { get; internal set; }

@@ -4,7 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	/// <summary>
 	/// Keeps achievement progress and best scores while the local player is signed in.
+	/// </summary>
 	public static class Social
 	{
 		public static readonly LocalUser localUser = new LocalUser();

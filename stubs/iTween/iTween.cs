@@ -4,7 +4,9 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
+/// <summary>
 /// Kept on the tweened object; runs at most one tween per kind, a new one replacing the running one.
+/// </summary>
 public class iTween : MonoBehaviour
 {
 	public enum EaseType { easeOutExpo, easeInOutBack, linear }
@@ -59,7 +61,9 @@ public class iTween : MonoBehaviour
 		return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : otherwise;
 	}
 
+	/// <summary>
 	/// The value the arguments name, axes they leave out kept from now (fade keeps alpha in x).
+	/// </summary>
 	static Vector3 Target(Kind kind, Vector3 now, Hashtable args)
 	{
 		if (kind == Kind.Fade)
@@ -97,7 +101,9 @@ public class iTween : MonoBehaviour
 		return k >= 1f;
 	}
 
+	/// <summary>
 	/// A hidden object lands where its tweens end, so the next From starts from its resting place.
+	/// </summary>
 	void OnDisable()
 	{
 		for (int i = 0; i < tweens.Length; i++)
