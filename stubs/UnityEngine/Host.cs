@@ -72,16 +72,18 @@ namespace UnityEngine
 		public static void Load(string scene)
 		{
 			pendingScene = null;
+			if (!Scenes.TryGetValue(scene, out Action builder))
+			{
+				Debug.LogError("Scene '" + scene + "' couldn't be loaded: it is not in the build.");
+				return;
+			}
 			foreach (GameObject go in objects.ToArray())
 			{
 				if (go.transform.parent == null && !go.kept && !go.prefab)
 					Object.Destroy(go);
 			}
 			Application.loadedLevelName = scene;
-			if (Scenes.TryGetValue(scene, out Action builder))
-				Build(builder);
-			else
-				Debug.LogError("Scene '" + scene + "' couldn't be loaded: it is not in the build.");
+			Build(builder);
 		}
 
 		public static void Frame()
