@@ -143,13 +143,15 @@ public class LevelComplte_BikeMaster : MonoBehaviour {
 		}
 
 		//------------Setting Scores-----------------
-		LvlScore = StoreManager.LevelScores_KingOfBikes[LevelSelection_BikeMaster.SelectedLevel-1];
-		print("LvlScore :::::::::::::::: " + LvlScore);
-			summaryTxts[0].text = "Level Score :   " + LvlScore;
-		// The level score is also paid out as coins, so the total shown is the coin balance after
-		// this payout.
-		StoreManager.AddCoins(LvlScore, false);
-		summaryTxts[1].text = "Total Score :   " + StoreManager.GetCoins().ToString();
+		if (LevelSelection_BikeMaster.SelectedLevel > 0) {
+			LvlScore = StoreManager.LevelScores_KingOfBikes[LevelSelection_BikeMaster.SelectedLevel-1];
+			print("LvlScore :::::::::::::::: " + LvlScore);
+				summaryTxts[0].text = "Level Score :   " + LvlScore;
+			// The level score is also paid out as coins, so the total shown is the coin balance after
+			// this payout.
+			StoreManager.AddCoins(LvlScore, false);
+			summaryTxts[1].text = "Total Score :   " + StoreManager.GetCoins().ToString();
+		}
 		InGameInAppCalls.instance.LevelCompleteReference(this);
 
 		GameController.Instance.unlockall.SetActive(true);
@@ -301,6 +303,8 @@ public class LevelComplte_BikeMaster : MonoBehaviour {
     /// </summary>
     public void DoubleReward()
     {
+        if (LevelSelection_BikeMaster.SelectedLevel < 1)
+            return;
         LvlScore = StoreManager.LevelScores_KingOfBikes[LevelSelection_BikeMaster.SelectedLevel - 1];
         summaryTxts[0].text = "Level Score :   " + LvlScore;
         StoreManager.AddCoins(LvlScore, false);

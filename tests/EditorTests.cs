@@ -71,6 +71,7 @@ public class EditorTests : GameTest
 		Assert.False(Active("LevelComplte_BikeMaster"));
 		Run("wait 0.1");
 		Assert.True(Active("LevelComplte_BikeMaster"));
+		Assert.DoesNotContain("Error:", Output);
 		Run("press LevelComplte_BikeMaster RetryLevelEditor");
 		Assert.False(Active("LevelComplte_BikeMaster") || LevelEditorController.isLevelCompleted);
 		Run("press LevelEditorController Continue_UserLevel");
