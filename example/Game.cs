@@ -45,6 +45,10 @@ public static class Game
 			case "drag/4":
 				Touch(float.Parse(w[1]), float.Parse(w[2]), float.Parse(w[3]));
 				break;
+			case "ad/3":
+			case "ad/4":
+				Ad(int.Parse(w[1]), int.Parse(w[2]), w.Length > 3 && w[3] == "full");
+				break;
 			case "wait/2":
 				for (float t = float.Parse(w[1]); t > Host.Step / 2; t -= Host.Step)
 					Frame();
@@ -57,7 +61,7 @@ public static class Game
 					Console.WriteLine(pref.Key + " = " + pref.Value);
 				break;
 			default:
-				Console.WriteLine("Commands: press OBJECT METHOD [ARG], enter OBJECT OTHER [TAG], leave OBJECT OTHER [TAG], tap X Y, drag X1 X2 Y, wait SECONDS, show, prefs");
+				Console.WriteLine("Commands: press OBJECT METHOD [ARG], enter OBJECT OTHER [TAG], leave OBJECT OTHER [TAG], tap X Y, drag X1 X2 Y, ad WIDTH HEIGHT [full], wait SECONDS, show, prefs");
 				return;
 		}
 		Settle();
@@ -106,7 +110,32 @@ public static class Game
 
 	static void Press(string name, string method, object arg)
 	{
-		Found(name).SendMessage(method, arg);
+		GameObject target = Found(name);
+		if (PaidOnly(target, method))
+			Console.WriteLine("Refused: " + method + " is reached only by a paid purchase");
+		else
+			target.SendMessage(method, arg);
+	}
+
+	static bool PaidOnly(GameObject target, string method)
+	{
+		return Holds<MyAdsManager>(target, method, "InAppSucces", "InAppPacks_Succes", "UnlockAll_Levels", "UnlockAll_Upgrades", "UnlockAll_UpgradesnLevels", "Add_Coins")
+			|| Holds<StoreButtonHandler>(target, method, "UnlockLevels", "UnlockBikes")
+			|| Holds<StorePage_BM>(target, method, "unlockalllevels", "CheckForUnlockBikes")
+			|| Holds<LevelSelection_BikeMaster>(target, method, "unlockalllevels");
+	}
+
+	static bool Holds<T>(GameObject target, string method, params string[] methods) where T : Component
+	{
+		return target.GetComponent<T>() != null && methods.Contains(method);
+	}
+
+	static void Ad(int width, int height, bool fullScreen)
+	{
+		MenuAdHandler handler = MenuAdHandler.Instance;
+		if (handler == null)
+			throw new ArgumentException("No menu ad in this scene");
+		handler.Enable(new Texture2D(width, height), fullScreen);
 	}
 
 	static void Touch(float fromX, float toX, float y)

@@ -123,11 +123,10 @@ public class EditorTests : GameTest
 	{
 		Play("MENU_BIKEMASTER");
 		Assert.False(Active("MenuAdHandler"));
-		var ad = new Texture2D(64, 32);
-		MenuAdHandler.Instance.Enable(ad, false);
+		Run("ad 64 32");
 		Assert.Equal(Vector3.one * 0.7f, GameObject.Find("MenuAdHandler").transform.localScale);
-		Assert.Same(ad, Get<Image>("MenuAdImage").sprite.texture);
-		MenuAdHandler.Instance.Enable(ad, true);
+		Assert.Equal(64, Get<Image>("MenuAdImage").sprite.texture.width);
+		Run("ad 64 32 full");
 		Assert.Equal(Vector3.one, GameObject.Find("MenuAdHandler").transform.localScale);
 		Run("press MenuAdHandler Disable");
 		Assert.False(Active("MenuAdHandler"));

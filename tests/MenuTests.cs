@@ -107,7 +107,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void Billing_RefusesByDefault()
 	{
-		Play("MENU_BIKEMASTER", "press Managers Call_PuchaseCheck 2");
+		Play("MENU_BIKEMASTER", "press Managers Call_PuchaseCheck 2", "press Managers InAppSucces 2");
 		Assert.Contains("Toast: Purchase failed", Output);
 		Assert.False(PlayerPrefs.HasKey("levelsUnlocked_WA"));
 		Assert.False(PlayerPrefs.HasKey("AllbikesDone"));
