@@ -19,6 +19,7 @@ public class BodyTriggerCs : MonoBehaviour {
 		// Static flags outlive scene loads, so they are reset when each level starts.
 		Islevelcompleted = false;
 		finish = false;
+		EditorlevelComplete = false;
 		mee = this;
 		coinEffectObject = GameObject.Find("coinParticlesEffect");
 	}
@@ -103,8 +104,7 @@ public class BodyTriggerCs : MonoBehaviour {
 				{
 					TutorialCheck.inTutorialMoode=false;
 					MainView.nowinTestMode = false;
-					// Must be cleared here: Start does not reset it, and while it is true no crash
-					// can register.
+					// While it is true no crash can register.
 					EditorlevelComplete=false;
 					
 					loading.levelname ="LevelEditor";

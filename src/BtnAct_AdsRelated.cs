@@ -73,7 +73,7 @@ public class BtnAct_AdsRelated : MonoBehaviour {
 	//For watch and earn and upgrade unlocks
 	public void Call_RewardVideo(VideoType _videotype)
 	{
-		PluginManager.Instance.ShowRewardedVideoAd(RewardType_BigCode.None);
+		Call_RewardVideo((int)_videotype);
 	}
 	public void Call_RewardVideo(int _videotype)
 	{

@@ -153,7 +153,12 @@ public class LevelSelection_BikeMaster : MonoBehaviour
 
     public void OpenUpgrade()
     {
-        // SelectedLevel must be at least 1; a locked level sends the player to the store instead.
+        // Before any tile is focused SelectedLevel is 0 and nothing opens; a locked level sends the
+        // player to the store instead.
+        if (SelectedLevel < 1)
+        {
+            return;
+        }
         if (levelButtonsCreatorRef.lvlButtons[SelectedLevel - 1].isLock == 0)
         {
             Close();

@@ -35,6 +35,8 @@ public class EditorTests : GameTest
 		Menu.Isdialymode = true;
 		Play("LEVEL_USERS", "enter Body LevelComplete_End", "wait 3");
 		Assert.Equal("Userlevelcomplete", Application.loadedLevelName);
+		Play("LevelEditor", "enter Body Rock");
+		Assert.Equal(crashes + 2, Leveltarget.count);
 	}
 
 	[Fact]

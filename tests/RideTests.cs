@@ -127,6 +127,9 @@ public class RideTests : GameTest
 		Assert.Equal(500, MyAdsManager.myScript.Get_Coins());
 		Assert.Contains("Toast: Congratulations you got 500 Coins..", Output);
 		Assert.Equal(new[] { 0, 1, 0, 0, 0 }, PlayerPrefsX.GetIntArray("bikesUnlocked_BM", 0, 0));
+		BtnAct_AdsRelated.myScript.Call_RewardVideo((VideoType)1);
+		Run("wait 1");
+		Assert.Equal(1000, Pref("totalCoins_BM"));
 	}
 
 	[Fact]
