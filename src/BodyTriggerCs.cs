@@ -85,9 +85,9 @@ public class BodyTriggerCs : MonoBehaviour {
 				foreach (Transform GOs in TextMesh.transform)
 					GOs.GetComponent<GUITexture>().enabled=false;
 		} else {
-			iTween.MoveTo(GameObject.Find("tutorcompleteimage").gameObject,iTween.Hash("y",0.352613,"time",(float)1,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
-			iTween.MoveTo(GameObject.Find("createlvlyes").gameObject,iTween.Hash("y",0.26,"time",(float)1,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
-			iTween.FadeTo(GameObject.Find("createAlpha").gameObject,iTween.Hash("alpha",(float)0.3,"time",(float)1,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
+			iTween.MoveTo(GameObject.Find("tutorcompleteimage").gameObject,iTween.Hash("y",0.352613,"time",1f,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
+			iTween.MoveTo(GameObject.Find("createlvlyes").gameObject,iTween.Hash("y",0.26,"time",1f,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
+			iTween.FadeTo(GameObject.Find("createAlpha").gameObject,iTween.Hash("alpha",0.3f,"time",1f,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
 		}
 	}
 	void Update(){

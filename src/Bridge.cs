@@ -29,7 +29,7 @@ public class Bridge : MonoBehaviour
 
 			StartCoroutine ("waitforblast");
 
-			GameObject blasteffect = (GameObject)Instantiate(Blast,effectpos, Quaternion.identity);
+			GameObject blasteffect = Instantiate(Blast,effectpos, Quaternion.identity);
 			Destroy(blasteffect,1.25f);
 		}
 

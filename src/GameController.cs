@@ -183,8 +183,6 @@ public class GameController : MonoBehaviour
 		PlayerPrefManager.setIntVal(PlayerPrefManager.totalScore,TotalScore);
 		lvlCompleteScriptRef.Invoke("Open",0f);
 
-		string ss = PlayerPrefs.GetString(PlayerPrefManager.AllbikesDone,"false");
-
 		UnlockNextLevel();
 
 		StartCoroutine(showLevelCompAnim());

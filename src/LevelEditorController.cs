@@ -193,12 +193,11 @@ public class LevelEditorController : MonoBehaviour
 
     IEnumerator showLevelCompAnim()
     {
-        int i = 0;
         // Spawns three end effects half a second apart, each shifted left of the finish point by
         // its zpos entry.
-        for (i = 0; i < 3; i++)
+        for (int i = 0; i < 3; i++)
         {
-            GameObject eff = Instantiate(GameEffectsControler.instance.EndParticleEffects[i]) as GameObject;
+            GameObject eff = Instantiate(GameEffectsControler.instance.EndParticleEffects[i]);
             eff.transform.position = lcEffectsPos - new Vector3(zpos[i], 0, 0);
             yield return new WaitForSeconds(.5f);
         }

@@ -103,7 +103,6 @@ public class LevelSObject : MonoBehaviour {
 	}
 
 	int checkFocusedBtn () {		
-		int i = Mathf.RoundToInt(Vector3.Distance(transform.position, objToCheck.position));		
-		return i;
+		return Mathf.RoundToInt(Vector3.Distance(transform.position, objToCheck.position));
 	}
 }
