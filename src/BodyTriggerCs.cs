@@ -79,11 +79,11 @@ public class BodyTriggerCs : MonoBehaviour {
 		// tutorial it slides in the create-level prompt instead.
 		if ( !TutorialCheck.inTutorialMoode ) {
 			MainView.mee.NewlevelCompletesetup.SetActive(true);
-				foreach (Transform GOs in MainView.mee.NewlevelCompletesetup.transform)
-					GOs.GetComponent<GUITexture>().enabled=true;
-				GameObject TextMesh=GameObject.Find("Controls");
-				foreach (Transform GOs in TextMesh.transform)
-					GOs.GetComponent<GUITexture>().enabled=false;
+				foreach (Transform child in MainView.mee.NewlevelCompletesetup.transform)
+					child.GetComponent<GUITexture>().enabled=true;
+				GameObject controls=GameObject.Find("Controls");
+				foreach (Transform child in controls.transform)
+					child.GetComponent<GUITexture>().enabled=false;
 		} else {
 			iTween.MoveTo(GameObject.Find("tutorcompleteimage").gameObject,iTween.Hash("y",0.352613,"time",1f,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
 			iTween.MoveTo(GameObject.Find("createlvlyes").gameObject,iTween.Hash("y",0.26,"time",1f,"delay",0.5,"easetype",iTween.EaseType.easeOutExpo));
@@ -126,8 +126,8 @@ public class BodyTriggerCs : MonoBehaviour {
 		// Follow is turned off first, otherwise it would pull the camera back from the origin.
 		cam.GetComponent<SmoothFollowCs>().enabled = false;
 		cam.transform.position = Vector3.zero;
-		GameObject TextMesh=GameObject.Find("Controls");
-		foreach (Transform GOs in TextMesh.transform)
-			GOs.GetComponent<GUITexture> ().enabled = false;
+		GameObject controls=GameObject.Find("Controls");
+		foreach (Transform child in controls.transform)
+			child.GetComponent<GUITexture> ().enabled = false;
 	}
 }

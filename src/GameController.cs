@@ -38,7 +38,7 @@ public class GameController : MonoBehaviour
 	public static int totalFails =0;
 	public static string WonedReward = "0";
     public GameObject unlockall;
-    private float[] zpos = new float[] { 3, 1.5f, 0, 3, 1.5f, 0 };
+    private float[] effectXOffsets = new float[] { 3, 1.5f, 0, 3, 1.5f, 0 };
 
 	public delegate void LevelFail();
 	public static event LevelFail levelFailEvent;
@@ -297,7 +297,7 @@ public class GameController : MonoBehaviour
 		{
 
 			GameObject eff =  GameObject.Instantiate (GameEffectsControler.instance.EndParticleEffects[i]);
-			eff.transform.position = lcEffectsPos - new Vector3 (zpos[i], 0, 0);
+			eff.transform.position = lcEffectsPos - new Vector3 (effectXOffsets[i], 0, 0);
 			yield return new WaitForSeconds (0.5f);
 		}
 	}

@@ -31,7 +31,7 @@ public class LevelComplte_BikeMaster : MonoBehaviour {
 	public Share_BM script_share_BM;
 
 
-	float val = 200;
+	float moveValue = 200;
 	string[] BadgeNames = { "Good Job!", "Exciting Drive!", "You did it!" };
 
 	/// <summary>
@@ -41,42 +41,42 @@ public class LevelComplte_BikeMaster : MonoBehaviour {
 	void OnEnable() {
 		StaticVariables.eGameState = InGameState.LevelComplete;
 		objectsType2[5].GetComponent<Text>().text = string.Empty;
-		float tempVal = .5f;
+		float delay = .5f;
 
 
 		foreach (GameObject _gObj in objectsType1) {
-			// Each object slides down into place from val (200) units above its resting y, after
+			// Each object slides down into place from moveValue (200) units above its resting y, after
 			// half a second.
-			iTween.MoveFrom(_gObj, iTween.Hash("y", _gObj.transform.position.y + val, "time", .5f, "delay", .5f));
+			iTween.MoveFrom(_gObj, iTween.Hash("y", _gObj.transform.position.y + moveValue, "time", .5f, "delay", .5f));
 		}
 		foreach (GameObject _gObj in objectsType2) {
 			// The scale-in is staggered: the first object starts at 0.5 s, the next at 0.7 s, and
 			// so on in 0.2 s steps.
-			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", 1f, "delay", tempVal));
-			tempVal += .2f;
+			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", 1f, "delay", delay));
+			delay += .2f;
 		}
 
-		// tempVal restarts at 0.2 here; after this loop it equals 0.2 plus 0.1 per objectsType3
+		// delay restarts at 0.2 here; after this loop it equals 0.2 plus 0.1 per objectsType3
 		// entry, and that sum is the Anim2 delay.
-		tempVal = .2f;
+		delay = .2f;
 		foreach (GameObject _gObj in objectsType3) {
 
-			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", .3f, "delay", tempVal, "easeType", iTween.EaseType.easeInOutBack));
-			tempVal += .1f;
+			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", .3f, "delay", delay, "easeType", iTween.EaseType.easeInOutBack));
+			delay += .1f;
 		}
 
 		foreach (GameObject _gObj in objectsType4) {
 			iTween.FadeFrom(_gObj, iTween.Hash("alpha", 0, "time", .5f, "delay", 2));
 		}
 		foreach (GameObject _gObj in objectsType5) {
-			iTween.MoveFrom(_gObj, iTween.Hash("x", _gObj.transform.position.x - val, "time", .5f, "delay", 0));
+			iTween.MoveFrom(_gObj, iTween.Hash("x", _gObj.transform.position.x - moveValue, "time", .5f, "delay", 0));
 		}
 
 		foreach (GameObject _gObj in objectsType6) {
 			_gObj.SetActive(false);
 		}
 		// With four objectsType3 entries, Anim2 fires at 0.6 s, just as the last pop-in begins.
-		Invoke("Anim2", tempVal);
+		Invoke("Anim2", delay);
 
 
 		// --------------  Savepoint reset  ----------------

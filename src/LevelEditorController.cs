@@ -48,7 +48,7 @@ public class LevelEditorController : MonoBehaviour
     /// X offsets for the end-of-level effects, spaced 1.5 units apart; only the first three are
     /// read.
     /// </summary>
-    float[] zpos = new float[]{3, 1.5f, 0, 3, 1.5f, 0};
+    float[] effectXOffsets = new float[]{3, 1.5f, 0, 3, 1.5f, 0};
 
     public static event LevelClear LevelClearevent;
 
@@ -194,11 +194,11 @@ public class LevelEditorController : MonoBehaviour
     IEnumerator showLevelCompAnim()
     {
         // Spawns three end effects half a second apart, each shifted left of the finish point by
-        // its zpos entry.
+        // its effectXOffsets entry.
         for (int i = 0; i < 3; i++)
         {
             GameObject eff = Instantiate(GameEffectsControler.instance.EndParticleEffects[i]);
-            eff.transform.position = lcEffectsPos - new Vector3(zpos[i], 0, 0);
+            eff.transform.position = lcEffectsPos - new Vector3(effectXOffsets[i], 0, 0);
             yield return new WaitForSeconds(.5f);
         }
     }

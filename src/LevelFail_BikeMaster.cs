@@ -9,7 +9,7 @@ public class LevelFail_BikeMaster : MonoBehaviour {
 	public static LevelFail_BikeMaster mee;
 	
 	public Text textToShow;
-	float val = 100;
+	float moveValue = 100;
 	string[] failText = {"Try  again now!", "You Failed!", "Track Crash!", "Bike Busted!"};
 	
 	/// <summary>
@@ -25,13 +25,13 @@ public class LevelFail_BikeMaster : MonoBehaviour {
 		
 		foreach (GameObject _gObj in objectsType1) {
 			// Panels slide in from 100 units to their left.
-			iTween.MoveFrom(_gObj, iTween.Hash("x", _gObj.transform.position.x - val, "time", .5f, "delay", 0f));
+			iTween.MoveFrom(_gObj, iTween.Hash("x", _gObj.transform.position.x - moveValue, "time", .5f, "delay", 0f));
 		}
-		float tempVal = .5f;
+		float delay = .5f;
 		foreach (GameObject _gObj in objectsType2) {
 			// Scale-ins are staggered by 0.2 s, starting at 0.5 s.
-			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", 1f, "delay", tempVal));
-			tempVal += .2f;
+			iTween.ScaleFrom(_gObj, iTween.Hash("Scale", Vector3.zero, "time", 1f, "delay", delay));
+			delay += .2f;
 		}
 		
 		textToShow.text = failText[UnityEngine.Random.Range(0, failText.Length)];
