@@ -169,10 +169,10 @@ public class LevelComplte_BikeMaster : MonoBehaviour {
 			MyAdsManager.myScript.CheckRate(LevelSelection_BikeMaster.SelectedLevel, 0.25f);
 		}
 		
-		// The unlock-everything offer is hidden once all bikes are owned and either world has 15
-		// or more levels unlocked.
+		// The unlock-everything offer is hidden once all bikes are owned and either world has all
+		// its levels unlocked.
 		if(PlayerPrefs.GetString(PlayerPrefManager.AllbikesDone) == "true"){
-			if(PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= 15 || PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= 15){
+			if(PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW1 || PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW2){
 				_unlockEverything.SetActive(false);
 			}
 		}

@@ -12,7 +12,7 @@ public class LevelFailManager : MonoBehaviour {
 	void OnEnable(){
 
 		if(PlayerPrefs.GetString(PlayerPrefManager.AllbikesDone) == "true"){
-			if(PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= 15 || PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= 15){
+			if(PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW1 || PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW2){
 				_unlockEverything.SetActive(false);
 				
 			}

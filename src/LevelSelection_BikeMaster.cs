@@ -63,15 +63,15 @@ public class LevelSelection_BikeMaster : MonoBehaviour
         print("-----------------------------------Rating" + SelectedLevel);
         if (SelectWorld_BM.selectedWorld == 1)
         {
-            // The unlock-levels offer is hidden once the chosen world has 15 levels unlocked.
-            if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= 15)
+            // The unlock-levels offer is hidden once the chosen world has all its levels unlocked.
+            if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW1)
             {
                 objectsType1[2].SetActive(false);
             }
         }
         else if (SelectWorld_BM.selectedWorld == 2)
         {
-            if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= 15)
+            if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW2)
             {
                 objectsType1[2].SetActive(false);
             }
@@ -132,10 +132,10 @@ public class LevelSelection_BikeMaster : MonoBehaviour
     }
     public void unlockalllevels()
     {
-        // Marks all 15 levels unlocked in both worlds, then rebuilds the tiles so the lock tint
+        // Marks all levels unlocked in both worlds, then rebuilds the tiles so the lock tint
         // updates.
-        PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wa_Unlocked, 15);
-        PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wb_Unlocked, 15);
+        PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wa_Unlocked, CreateLevelButtons_BM.totalLevelsInGameW1);
+        PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wb_Unlocked, CreateLevelButtons_BM.totalLevelsInGameW2);
         objectsType1[2].gameObject.SetActive(false);
 
         if (LevelButtonsCreator_BM.mee)

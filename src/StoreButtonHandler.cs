@@ -15,8 +15,8 @@ public class StoreButtonHandler : MonoBehaviour
 
 	public void UnlockLevels()
 	{
-		PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wa_Unlocked, 15);
-		PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wb_Unlocked, 15);
+		PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wa_Unlocked, CreateLevelButtons_BM.totalLevelsInGameW1);
+		PlayerPrefManager.setIntVal(PlayerPrefManager.levels_Wb_Unlocked, CreateLevelButtons_BM.totalLevelsInGameW2);
 		if (LevelButtonsCreator_BM.mee) {
 			LevelButtonsCreator_BM.mee.RefreshTiles();
 		}
@@ -31,7 +31,7 @@ public class StoreButtonHandler : MonoBehaviour
 
 	public void CheckUnlock()
 	{
-		if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= 15 && PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= 15) {
+		if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW1 && PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wb_Unlocked, 1) >= CreateLevelButtons_BM.totalLevelsInGameW2) {
 			unlockLevelsBtn.SetActive(false);
 		}
 		if (PlayerPrefs.GetString(PlayerPrefManager.AllbikesDone) == "true") {
