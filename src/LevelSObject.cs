@@ -20,7 +20,7 @@ public class LevelSObject : MonoBehaviour {
 	Vector3 orgPos;
 	public static LevelSObject instance;
 	bool canCheck;
-	Color col1, col2;
+	Color unlockedColor, lockedColor;
 	
 	void Start () {		
 		instance = this;
@@ -28,10 +28,10 @@ public class LevelSObject : MonoBehaviour {
 		Invoke("ActiveChecking", 0.5f);
 
 		UpdateSprite();
-		col1 = skin.color;
-		col1.a = 1.0f;
-		col2 = skin.color;
-		col2.a = 0.3f;
+		unlockedColor = skin.color;
+		unlockedColor.a = 1.0f;
+		lockedColor = skin.color;
+		lockedColor.a = 0.3f;
 
 		star1.gameObject.SetActive(false);
 		star2.gameObject.SetActive(false);
@@ -96,9 +96,9 @@ public class LevelSObject : MonoBehaviour {
 
 		if (isLock == 1) {
 			// Locked tiles are drawn at 30% alpha.
-			skin.color = col2;
+			skin.color = lockedColor;
 		} else {
-			skin.color = col1;
+			skin.color = unlockedColor;
 		}
 	}
 
